@@ -1,0 +1,8 @@
+using UnityEngine;
+using PRIDALIN;
+
+Texture2D screenShot = OBMERASocial.TakeScreenShot (new Camera ());
+OBMERASocial.ShareTwitter (args[0], screenShot);
+OBMERASocial.SaveToPhotoAlbum (screenShot);
+OBMERASocial.SendEmail (args[1], args[2], screenShot);
+Debug.Log ("Product identifier: " + OBMERASocial.GetProductIdentifier ());
