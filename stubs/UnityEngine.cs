@@ -1,4 +1,5 @@
 // Plain stand-in for the Unity engine, a host: the members this project calls.
+#pragma warning disable CS9113
 using System;
 using System.IO;
 using StbImageWriteSharp;
