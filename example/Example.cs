@@ -1,7 +1,7 @@
 using UnityEngine;
 using PRIDALIN;
 
-Texture2D screenShot = OBMERASocial.TakeScreenShot (new Camera ());
+Texture2D screenShot = OBMERASocial.TakeScreenShot (Camera.main);
 OBMERASocial.ShareTwitter (args[0], screenShot);
 OBMERASocial.SaveToPhotoAlbum (screenShot);
 OBMERASocial.SendEmail (args[1], args[2], screenShot);

@@ -23,5 +23,5 @@ namespace UnityEngine
 	}
 
 	public class RenderTexture (int width, int height, int depth) : Texture2D (width, height, TextureFormat.RGB24, false) { public static RenderTexture active; }
-	public class Camera : Object { public RenderTexture targetTexture; public void Render () => Array.Fill (targetTexture.pixels, (byte) 128); }
+	public class Camera : Object { public static Camera main = new (); public RenderTexture targetTexture; public void Render () => Array.Fill (targetTexture.pixels, (byte) 128); }
 }

@@ -55,8 +55,8 @@ namespace PRIDALIN
 						File.WriteAllBytes (path, imgBytes);
 						imgBytes = null;
 						
-						saveToPhotoAlbum (path);
-						PRIDALINHud.Instance.HideProcessingWithSuccess ("Image saved");
+						if (saveToPhotoAlbum (path))
+								PRIDALINHud.Instance.HideProcessingWithSuccess ("Image saved");
 				}
 
 				public static void SendEmail (string subject, string message, Texture2D imgToShare)
