@@ -27,11 +27,10 @@ namespace PRIDALIN
 						shareTwitter (text, path);
 				}
 
-				public static Texture2D TakeScreenShot (Camera _camera)
+				public static Texture2D TakeScreenShot (Camera camera)
 				{
 						RenderTexture rt = new RenderTexture (Screen.width, Screen.height, 24);
 						Texture2D screenShot = new Texture2D (Screen.width, Screen.height, TextureFormat.RGB24, false);
-						Camera camera = _camera;
 						camera.targetTexture = rt;
 			
 						camera.Render ();
